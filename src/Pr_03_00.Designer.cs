@@ -245,20 +245,20 @@ namespace welnozo
             // certificadoDataGridViewTextBoxColumn
             // 
             this.certificadoDataGridViewTextBoxColumn.DataPropertyName = "certificado";
-            this.certificadoDataGridViewTextBoxColumn.DataSource = this.ds;
-            this.certificadoDataGridViewTextBoxColumn.DisplayMember = "certificados.nome_certificado";
+            this.certificadoDataGridViewTextBoxColumn.DataSource = this.dataTable1;
+            this.certificadoDataGridViewTextBoxColumn.DisplayMember = "nome_certificado";
             this.certificadoDataGridViewTextBoxColumn.Frozen = true;
             this.certificadoDataGridViewTextBoxColumn.HeaderText = "Certificado";
             this.certificadoDataGridViewTextBoxColumn.Name = "certificadoDataGridViewTextBoxColumn";
             this.certificadoDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.certificadoDataGridViewTextBoxColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
-            this.certificadoDataGridViewTextBoxColumn.ValueMember = "certificados.nome_certificado";
+            this.certificadoDataGridViewTextBoxColumn.ValueMember = "nome_certificado";
             this.certificadoDataGridViewTextBoxColumn.Width = 500;
             // 
             // tabelaBindingSource
             // 
-            this.tabelaBindingSource.DataMember = "tabela";
             this.tabelaBindingSource.DataSource = this.ds;
+            this.tabelaBindingSource.DataMember = "tabela";
             // 
             // groupBox1
             // 
@@ -491,7 +491,7 @@ namespace welnozo
             // 
             this.btnFecharPanelSenhasBoletos.BackColor = System.Drawing.Color.Transparent;
             this.btnFecharPanelSenhasBoletos.Image = ((System.Drawing.Image)(resources.GetObject("btnFecharPanelSenhasBoletos.Image")));
-            this.btnFecharPanelSenhasBoletos.Location = new System.Drawing.Point(712, 8);
+            this.btnFecharPanelSenhasBoletos.Location = new System.Drawing.Point(690, 8);
             this.btnFecharPanelSenhasBoletos.Name = "btnFecharPanelSenhasBoletos";
             this.btnFecharPanelSenhasBoletos.Size = new System.Drawing.Size(14, 15);
             this.btnFecharPanelSenhasBoletos.TabIndex = 202;

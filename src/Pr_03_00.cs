@@ -8,9 +8,6 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Windows.Forms;
-using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.ReportSource;
-using CrystalDecisions.Shared;
 using System.Data.OleDb;
 using System.Security.Cryptography.X509Certificates;
 using Mestre;
@@ -84,7 +81,8 @@ namespace welnozo
 
         private void Pr_03_00_Shown(object sender, EventArgs e)
         {
-          
+            carrega_webservices();
+
             dts2.empresa_clientes.Clear();
 
             dts2.empresa_clientes.Merge(sql_.RetornaDataSet("SELECT d.record_id ,d.nome, cgc_cic, ep.campo_string, ep2.status " +
@@ -418,6 +416,8 @@ namespace welnozo
         private List<string> insere_dados_empresa_parametro(int i)
         {
             List<string> comandos_sql = new List<string>();            
+
+            dts3.empresa_parametro.Rows[i]["empresa_id"] = ((DataRowView)tabelaBindingSource.Current)["id_cliente"];
 
             if (Convert.ToInt32(dts3.empresa_parametro.Rows[i]["item"]) == 14)
                 dts3.empresa_parametro.Rows[i]["campo_string"] = string.Empty;

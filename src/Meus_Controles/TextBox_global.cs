@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace Meus_Controles
+{
+    public class TextBox_global : TextBox
+    {
+    }
+}
