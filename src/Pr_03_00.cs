@@ -82,7 +82,7 @@ namespace welnozo
         private void Pr_03_00_Shown(object sender, EventArgs e)
         {
             carrega_webservices();
-
+          
             dts2.empresa_clientes.Clear();
 
             dts2.empresa_clientes.Merge(sql_.RetornaDataSet("SELECT d.record_id ,d.nome, cgc_cic, ep.campo_string, ep2.status " +

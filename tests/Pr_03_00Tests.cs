@@ -96,10 +96,10 @@ public class Pr_03_00Tests : IDisposable
         return (T)typeof(Pr_03_00).GetField(nome, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
     }
 
-    //O que a grade mostra: as colunas visíveis de cada linha
-    string[] linhas(DataGridView grade)
+    //O que a grade principal mostra: as colunas visíveis de cada linha, menos SALVAR
+    string[] linhas()
     {
-        return grade.Rows.Cast<DataGridViewRow>()
+        return campo<DataGridView>("grid31").Rows.Cast<DataGridViewRow>()
                     .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Where(c => c.OwningColumn.Visible && c.ColumnIndex != 3).Select(c => c.Value)))
                     .ToArray();
     }
@@ -117,18 +117,13 @@ public class Pr_03_00Tests : IDisposable
         invoca(grade, "OnCellMouseClick", new DataGridViewCellMouseEventArgs(coluna, linha, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
     }
 
-    void clica_radio(string nome)
-    {
-        campo<RadioButton>(nome).PerformClick();
-    }
-
     [Fact]
     public void Abre_com_os_clientes_liberados_da_empresa_e_os_certificados_do_web_service()
     {
         abre();
 
         DataGridView grade = campo<DataGridView>("grid31");
-        Assert.Equal(new[] { "55555555000155|LOJA AZUL|BLOQUEAR|A3", "22222222000122|PADARIA BOM PAO|BLOQUEAR|" }, linhas(grade));
+        Assert.Equal(new[] { "55555555000155|LOJA AZUL|BLOQUEAR|A3", "22222222000122|PADARIA BOM PAO|BLOQUEAR|" }, linhas());
         Assert.Equal(Color.Orange, grade.Rows[0].DefaultCellStyle.BackColor);
         Assert.NotEqual(Color.Orange, grade.Rows[1].DefaultCellStyle.BackColor);
         List<object> certificados = campo<DataTable>("dataTable1").Rows.Cast<DataRow>().Select(r => r["nome_certificado"]).ToList();
@@ -143,11 +138,11 @@ public class Pr_03_00Tests : IDisposable
     public void Todas_empresas_lista_todos_os_clientes_para_liberar_sem_salvar_nem_certificado()
     {
         abre();
-        clica_radio("radioButton_todas_empresas");
+        campo<RadioButton>("radioButton_todas_empresas").PerformClick();
 
         Assert.Equal(new[] { "LOJA AZUL", "MERCADO CENTRAL", "OFICINA RAPIDA", "PADARIA BOM PAO" },
-                     linhas(campo<DataGridView>("grid31")).Select(l => l.Split('|')[1]));
-        Assert.All(linhas(campo<DataGridView>("grid31")), l => Assert.Equal("LIBERAR", l.Split('|')[2]));
+                     linhas().Select(l => l.Split('|')[1]));
+        Assert.All(linhas(), l => Assert.Equal("LIBERAR", l.Split('|')[2]));
         Assert.False(campo<DataGridViewColumn>("Column_salvar").Visible);
         Assert.False(campo<DataGridViewColumn>("certificadoDataGridViewTextBoxColumn").Visible);
     }
@@ -156,12 +151,12 @@ public class Pr_03_00Tests : IDisposable
     public void Empresas_com_nfe_facil_volta_a_lista_dos_liberados_com_salvar_e_certificado()
     {
         abre();
-        clica_radio("radioButton_todas_empresas");
+        campo<RadioButton>("radioButton_todas_empresas").PerformClick();
         executa("UPDATE empresa_parametro SET status = false WHERE empresa_id = 3 AND item = 17");
-        clica_radio("radioButton_possuem_nfeFacil");
+        campo<RadioButton>("radioButton_possuem_nfeFacil").PerformClick();
 
         Assert.Equal(new[] { "55555555000155|LOJA AZUL|BLOQUEAR|A3", "33333333000133|MERCADO CENTRAL|BLOQUEAR|", "22222222000122|PADARIA BOM PAO|BLOQUEAR|" },
-                     linhas(campo<DataGridView>("grid31")).OrderBy(l => l.Split('|')[1]));
+                     linhas().OrderBy(l => l.Split('|')[1]));
         Assert.True(campo<DataGridViewColumn>("Column_salvar").Visible);
         Assert.True(campo<DataGridViewColumn>("certificadoDataGridViewTextBoxColumn").Visible);
     }
@@ -170,7 +165,7 @@ public class Pr_03_00Tests : IDisposable
     public void Cnpj_digitado_torna_a_linha_atual()
     {
         abre();
-        clica_radio("radioButton_todas_empresas");
+        campo<RadioButton>("radioButton_todas_empresas").PerformClick();
         form.txt_cnpj.Text = "44444444000144";
 
         Assert.Equal("OFICINA RAPIDA", campo<DataGridView>("grid31").CurrentRow.Cells[1].Value);
@@ -183,7 +178,7 @@ public class Pr_03_00Tests : IDisposable
         clica(2, 1);
 
         Assert.Equal("True", consulta("SELECT status FROM empresa_parametro WHERE empresa_id = 2 AND item = 17"));
-        Assert.Equal(new[] { "55555555000155|LOJA AZUL|BLOQUEAR|A3" }, linhas(campo<DataGridView>("grid31")));
+        Assert.Equal(new[] { "55555555000155|LOJA AZUL|BLOQUEAR|A3" }, linhas());
         Assert.Equal(new[] { "Cliente bloqueado com sucesso !!!" }, mensagens);
     }
 
@@ -191,12 +186,12 @@ public class Pr_03_00Tests : IDisposable
     public void Liberar_cliente_com_parametros_desmarca_o_item_17()
     {
         abre();
-        clica_radio("radioButton_todas_empresas");
+        campo<RadioButton>("radioButton_todas_empresas").PerformClick();
         clica(2, 1);
 
         Assert.Equal("False", consulta("SELECT status FROM empresa_parametro WHERE empresa_id = 3 AND item = 17"));
         Assert.True(campo<RadioButton>("radioButton_possuem_nfeFacil").Checked);
-        Assert.Contains("33333333000133|MERCADO CENTRAL|BLOQUEAR|", linhas(campo<DataGridView>("grid31")));
+        Assert.Contains("33333333000133|MERCADO CENTRAL|BLOQUEAR|", linhas());
         Assert.Equal(new[] { "Cliente liberado com sucesso !!! Verifique o certificado !!!" }, mensagens);
     }
 
@@ -204,13 +199,13 @@ public class Pr_03_00Tests : IDisposable
     public void Liberar_cliente_sem_parametros_copia_os_da_empresa_1_se_o_usuario_aceita()
     {
         abre();
-        clica_radio("radioButton_todas_empresas");
+        campo<RadioButton>("radioButton_todas_empresas").PerformClick();
         clica(2, 2);
 
         Assert.Equal("4|14||False;4|17||False;4|20|X|True", consulta("SELECT * FROM empresa_parametro WHERE empresa_id = 4 ORDER BY item"));
         Assert.Equal("9|ICMS|True|0.00|1|True;9|D'AGUA|False|0.00|2|False",
                      consulta("SELECT tipo_nota, nome_calculo, ativo, percentual, numero, selecionado FROM nota_calculos WHERE empresa_id = 4 ORDER BY numero"));
-        Assert.Contains("44444444000144|OFICINA RAPIDA|BLOQUEAR|", linhas(campo<DataGridView>("grid31")));
+        Assert.Contains("44444444000144|OFICINA RAPIDA|BLOQUEAR|", linhas());
         Assert.StartsWith("Empresa selecionada não possui dados na(s) tabela(s)\nEmpresa_Parametro|Nota_Calculos", mensagens[0]);
         Assert.Equal("Cliente liberado com sucesso !!! Verifique o certificado !!!", mensagens.Last());
     }
@@ -220,7 +215,7 @@ public class Pr_03_00Tests : IDisposable
     {
         resposta = DialogResult.No;
         abre();
-        clica_radio("radioButton_todas_empresas");
+        campo<RadioButton>("radioButton_todas_empresas").PerformClick();
         clica(2, 2);
 
         Assert.Equal("", consulta("SELECT * FROM empresa_parametro WHERE empresa_id = 4"));
@@ -242,7 +237,7 @@ public class Pr_03_00Tests : IDisposable
 
         Assert.Equal(certificado, consulta("SELECT campo_string FROM empresa_parametro WHERE empresa_id = 2 AND item = 14"));
         Assert.Equal("9|ICMS;9|D'AGUA", consulta("SELECT tipo_nota, nome_calculo FROM nota_calculos WHERE empresa_id = 2 ORDER BY numero"));
-        Assert.Contains("22222222000122|PADARIA BOM PAO|BLOQUEAR|" + certificado, linhas(grade));
+        Assert.Contains("22222222000122|PADARIA BOM PAO|BLOQUEAR|" + certificado, linhas());
         Assert.Equal(new[] { "Dados salvos com sucesso !!!" }, mensagens);
     }
 
