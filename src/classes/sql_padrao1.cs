@@ -40,7 +40,7 @@ namespace Mestre.classes
 
         private static string valor_sql(object valor_)
         {
-            if (valor_ == null || valor_ == DBNull.Value)
+            if (valor_ == DBNull.Value)
                 return "NULL";
             if (valor_ is string)
                 return "'" + ((string)valor_).Replace("'", "''") + "'";
