@@ -160,6 +160,22 @@ namespace welnozo
         private void grid31_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             bool error = false;
+            //welnozo_web do cliente da linha clicada, lido pelo SALVAR e pelo LIBERAR
+            if (e.ColumnIndex == 2 || e.ColumnIndex == 3)
+            {
+                str_sql = "SELECT ei.record_id " +
+                          "FROM empresa_menu_item ei, menu_item m, diversos d " +
+                          "WHERE d.cgc_cic = '" + trata_aspas(grid31.CurrentRow.Cells[0].Value.ToString().Trim()) + "' " +
+                          " AND ei.empresa_id = d.record_id " +
+                          " AND ei.menu_item = m.record_id" +
+                          " ANd m.sistema = 1";
+
+                DataTable dt = sql_.RetornaDataSet(str_sql).Tables[0];
+                if (dt.Rows.Count > 0)
+                    welnozo_web = true;
+                else
+                    welnozo_web = false;
+            }
             if (e.ColumnIndex == 3)
             {
                 if (grid31.CurrentCell.Value == "SALVAR")
@@ -200,6 +216,8 @@ namespace welnozo
                                             comandos_sql.Add(insere_dados_nota_calculos(i));
                                         }
                                         res = sql_.RetornaUpdate(comandos_sql);
+                                        if (res < 0)
+                                            throw new Exception("Erro ao salvar dados!");
                                     }
                                     catch (Exception erro)
                                     {
@@ -250,19 +268,6 @@ namespace welnozo
                 {
                     if (grid31.CurrentCell.Value == "LIBERAR")
                     { 
-                        str_sql = "SELECT ei.record_id " +
-                                  "FROM empresa_menu_item ei, menu_item m, diversos d " +
-                                  "WHERE d.cgc_cic = '" + trata_aspas(grid31.CurrentRow.Cells[0].Value.ToString().Trim()) + "' " +
-                                  " AND ei.empresa_id = d.record_id " +
-                                  " AND ei.menu_item = m.record_id" +
-                                  " ANd m.sistema = 1";
-
-                        DataTable dt = sql_.RetornaDataSet(str_sql).Tables[0];
-                        if (dt.Rows.Count > 0)
-                            welnozo_web = true;
-                        else
-                            welnozo_web = false;
-
                         //Consultar se existem dados inseridos nas tabelas (Empresa_Parametro e Nota_Calculos) correspondentes a empresa selecionada no grid
                         string res_ = possui_parametros_implantados(grid31.CurrentRow.Cells[0].Value.ToString());
                         
@@ -286,7 +291,7 @@ namespace welnozo
                         {
                                 if (MessageBox.Show("Empresa selecionada não possui dados na(s) tabela(s)\n" + res_ + "\n\nDeseja inserir dados nesta(s) tabela(s) ??", "ATENÇÃO !!!", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                             {
-                                string[] str_tabelas_vazias = res_.Split('|');
+                                string[] str_tabelas_vazias = res_.Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
 
                                 if (str_tabelas_vazias.Length > 1)
                                 {
@@ -340,7 +345,6 @@ namespace welnozo
                                         {
                                             MessageBox.Show("Problemas ao salvar dados !!!\n\n" + erro.Message, "ERRO !!!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                         }
-                                        MessageBox.Show("Cliente liberado com sucesso !!! Verifique o certificado !!!");
                                     }
                                 }
                                 else
@@ -355,10 +359,15 @@ namespace welnozo
                                         //Insere os dados na tabela do cliente selecionado também da tabela empresa_parametro
                                         try
                                         {
+                                            List<string> comandos_sql = new List<string>();
+                                            long res;
                                             for (int i = 0; i < dts3.empresa_parametro.Rows.Count; i++)
                                             {
-                                                insere_dados_empresa_parametro(i);
+                                                comandos_sql.AddRange(insere_dados_empresa_parametro(i));
                                             }
+                                            res = sql_.RetornaUpdate(comandos_sql);
+                                            if (res < 0)
+                                                throw new Exception("Erro ao salvar dados!");
                                             radioButton_possuem_nfeFacil_Click(sender, e);
                                             radioButton_possuem_nfeFacil.Checked = true;
                                             MessageBox.Show("Cliente liberado com sucesso !!! Verifique o certificado !!!");

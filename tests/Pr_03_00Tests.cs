@@ -211,6 +211,20 @@ public class Pr_03_00Tests : IDisposable
     }
 
     [Fact]
+    public void Liberar_cliente_que_so_nao_tem_parametros_copia_os_parametros_e_nao_repete_as_notas_calculos()
+    {
+        executa("INSERT INTO nota_calculos (empresa_id, tipo_nota, nome_calculo, ativo, percentual, numero, selecionado) VALUES (4, 9, 'ICMS', true, 0, 1, true)");
+        abre();
+        campo<RadioButton>("radioButton_todas_empresas").PerformClick();
+        clica(2, 2);
+
+        Assert.Equal("4|14||False;4|17||False;4|20|X|True", consulta("SELECT * FROM empresa_parametro WHERE empresa_id = 4 ORDER BY item"));
+        Assert.Equal("1", consulta("SELECT count(*) FROM nota_calculos WHERE empresa_id = 4"));
+        Assert.StartsWith("Empresa selecionada não possui dados na(s) tabela(s)\nEmpresa_Parametro|\n", mensagens[0]);
+        Assert.Equal("Cliente liberado com sucesso !!! Verifique o certificado !!!", mensagens.Last());
+    }
+
+    [Fact]
     public void Liberar_cliente_sem_parametros_nao_grava_nada_se_o_usuario_recusa()
     {
         resposta = DialogResult.No;
@@ -239,6 +253,21 @@ public class Pr_03_00Tests : IDisposable
         Assert.Equal("9|ICMS;9|D'AGUA", consulta("SELECT tipo_nota, nome_calculo FROM nota_calculos WHERE empresa_id = 2 ORDER BY numero"));
         Assert.Contains("22222222000122|PADARIA BOM PAO|BLOQUEAR|" + certificado, linhas());
         Assert.Equal(new[] { "Dados salvos com sucesso !!!" }, mensagens);
+    }
+
+    [Fact]
+    public void Salvar_depois_de_liberar_um_cliente_do_welnozo_web_copia_as_notas_calculos_do_cliente_salvo()
+    {
+        executa("INSERT INTO menu_item (sistema) VALUES (1); INSERT INTO empresa_menu_item (empresa_id, menu_item) VALUES (3, 1)");
+        abre();
+        campo<RadioButton>("radioButton_todas_empresas").PerformClick();
+        clica(2, 1);
+        int linha = Array.FindIndex(linhas(), l => l.Contains("PADARIA"));
+        campo<DataGridView>("grid31").Rows[linha].Cells[4].Value = certificado;
+        clica(3, linha);
+
+        Assert.Equal(certificado, consulta("SELECT campo_string FROM empresa_parametro WHERE empresa_id = 2 AND item = 14"));
+        Assert.Equal("9|ICMS;9|D'AGUA", consulta("SELECT tipo_nota, nome_calculo FROM nota_calculos WHERE empresa_id = 2 ORDER BY numero"));
     }
 
     [Fact]
