@@ -143,7 +143,7 @@ namespace welnozo
             foreach (object i in ws.TodosCertificados())
             {
                 dr = ds.Tables["certificados"].NewRow();
-                dr["nome_certificado"] = i.ToString(); ;
+                dr["nome_certificado"] = i.ToString();
                 ds.Tables["certificados"].Rows.Add(dr);
             }
         }
@@ -349,7 +349,7 @@ namespace welnozo
                                 }
                                 else
                                 {
-                                    if (str_tabelas_vazias[0].ToString() == "Empresa_Parametro")
+                                    if (str_tabelas_vazias[0] == "Empresa_Parametro")
                                     {
                                         dts3.empresa_parametro.Clear();
                                         dts3.empresa_parametro.Merge(sql_.RetornaDataSet("SELECT *  FROM  empresa_parametro " +
@@ -380,7 +380,7 @@ namespace welnozo
                                     }
                                     else
                                     {
-                                        if (str_tabelas_vazias[0].ToString() == "Nota_Calculos")
+                                        if (str_tabelas_vazias[0] == "Nota_Calculos")
                                         {
                                             dts3.nota_calculos.Clear();
                                             dts3.nota_calculos.Merge(sql_.RetornaDataSet("SELECT * FROM nota_calculos " + "WHERE " + "empresa_id = 1 " +
