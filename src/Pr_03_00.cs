@@ -170,8 +170,7 @@ namespace welnozo
                           " AND ei.menu_item = m.record_id" +
                           " ANd m.sistema = 1";
 
-                DataTable dt = sql_.RetornaDataSet(str_sql).Tables[0];
-                if (dt.Rows.Count > 0)
+                if (sql_.RetornaDataSet(str_sql).Tables[0].Rows.Count > 0)
                     welnozo_web = true;
                 else
                     welnozo_web = false;
@@ -424,8 +423,6 @@ namespace welnozo
 
         private List<string> insere_dados_empresa_parametro(int i)
         {
-            List<string> comandos_sql = new List<string>();            
-
             dts3.empresa_parametro.Rows[i]["empresa_id"] = ((DataRowView)tabelaBindingSource.Current)["id_cliente"];
 
             if (Convert.ToInt32(dts3.empresa_parametro.Rows[i]["item"]) == 14)
@@ -434,9 +431,7 @@ namespace welnozo
             if (Convert.ToInt32(dts3.empresa_parametro.Rows[i]["item"]) == 17)
                 dts3.empresa_parametro.Rows[i]["status"] = false;
 
-            comandos_sql.AddRange(sqlPadrao_.UpdateEmpresaParametro(dts3.empresa_parametro));
-
-            return comandos_sql;
+            return sqlPadrao_.UpdateEmpresaParametro(dts3.empresa_parametro);
         }
 
         private void colore_grid()
@@ -452,7 +447,7 @@ namespace welnozo
 
         private string insere_dados_nota_calculos(int i)
         {
-            string str_sql = "INSERT INTO nota_calculos (empresa_id, tipo_nota, nome_calculo, ativo, percentual, numero, selecionado) " +
+            return "INSERT INTO nota_calculos (empresa_id, tipo_nota, nome_calculo, ativo, percentual, numero, selecionado) " +
                               " VALUES (" +
                               string.Join(",",((DataRowView)tabelaBindingSource.Current)["id_cliente"].ToString(),
                                            "9",
@@ -462,8 +457,6 @@ namespace welnozo
                                           dts3.nota_calculos[i]["numero"].ToString(),
                                           dts3.nota_calculos[i]["selecionado"].ToString()
                                           )+")";
-
-            return str_sql;
         }
 
         public static byte[] StrToByteArray(string str)
@@ -604,8 +597,7 @@ namespace welnozo
                           "AND ec.tipo_cadastro = 1 " +
                           "AND ec.status=true order by d.nome";
 
-                DataTable dt = sql_.RetornaDataSet(str_sql).Tables[0];
-                SenhasBoletosBindingSource.DataSource = dt;
+                SenhasBoletosBindingSource.DataSource = sql_.RetornaDataSet(str_sql).Tables[0];
                 grid_senhas_boletos.DataSource = SenhasBoletosBindingSource;
             }
             else
